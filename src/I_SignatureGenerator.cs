@@ -1,9 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Peldador.TransApplet80.ImageSignature80;
 
 namespace Peldador.TransApplet80.ImageSignatureFilter80
 {
+	using Peldador.TransApplet80.ImageSignature80;
 	/// <summary>
 	/// Contract for making signatures from whole images or x,y,w,h regions, and for writing
 	/// signature libraries to fileName.
