@@ -1,9 +1,6 @@
 namespace Peldador.TransApplet80.ImageSignature80
 {
-	/// <summary>
-	/// The signature of an image or of an x,y,w,h region of it; ToString() gives its line in a
-	/// signature library.
-	/// </summary>
+	// The signature of an image or of an x,y,w,h region of it, and its line in a library.
 	public class ImageSignature80
 	{
 		public string ID;
@@ -20,10 +17,7 @@ namespace Peldador.TransApplet80.ImageSignature80
 			if(keys!=null)
 				s+="\t"+string.Join("\t", keys);
 
-			foreach(int a in attributes)
-				s+="\t"+a;
-
-			return s;
+			return s+"\t"+string.Join("\t", attributes);
 
 		} // end of ToString
 

@@ -2,9 +2,7 @@ using System.Windows.Forms;
 
 namespace Peldador.TransApplet80.Helper80
 {
-	/// <summary>
-	/// Shows the library's messages in a text box of the calling program.
-	/// </summary>
+	// Shows the library's messages in a text box of the calling program.
 	public class MessageWindow
 	{
 		internal TextBoxBase box;
