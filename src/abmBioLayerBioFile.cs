@@ -28,19 +28,20 @@ namespace Peldador.TransApplet80.ImageSignatureFilter80
 
 			try
 			{
-				output = new StreamWriter( s, false);
-				
-				string sOut="";
-				
-				// write to StreamWriter 
+				using (output = new StreamWriter( s, false))
+				{
+					string sOut="";
+					
+					// write to StreamWriter 
 
-				sOut=i1.ToString()+returnChar+"\n"+(i2+2)+returnChar+"\n";
-			
-				// The header is i1, then i2 plus 2, each ending in CRLF: i1=3, i2=5 writes
-				// "3\r\n7\r\n" before the sb text.
-				output.Write(sOut+sb.ToString()); 
+					sOut=i1.ToString()+returnChar+"\n"+(i2+2)+returnChar+"\n";
 				
-				output.Close();
+					// The header is i1, then i2 plus 2, each ending in CRLF: i1=3, i2=5 writes
+					// "3\r\n7\r\n" before the sb text.
+					output.Write(sOut+sb.ToString()); 
+					
+					output.Close();
+				}
 			}
 			catch
 			{
@@ -58,11 +59,12 @@ namespace Peldador.TransApplet80.ImageSignatureFilter80
 		{
 			try
 			{				
-				StreamWriter output = new StreamWriter(sFile, false);
-				
-				output.Write(sOutput); 
-				
-				output.Close();
+				using (StreamWriter output = new StreamWriter(sFile, false))
+				{
+					output.Write(sOutput); 
+					
+					output.Close();
+				}
 			}
 				
 			catch
@@ -97,15 +99,13 @@ namespace Peldador.TransApplet80.ImageSignatureFilter80
 		} // end of openFile function
 		
 
-		public bool setup(StreamReader input, string sFileName)
+		public bool setup(ref StreamReader input, string sFileName)
 		{
 				
 			try
 				
 			{
 				FileInfo fileInfo = new FileInfo(sFileName);
-				// input is passed by value, so the opened reader stays in this method and the
-				// caller's reader is unchanged.
 				input = fileInfo.OpenText();
 			}
 			
