@@ -22,19 +22,15 @@ namespace Peldador.TransApplet80.ImageSignatureFilter80
 		/// </summary>
 		public bool save(string s, int i1, int i2, StringBuilder sb)
 		{
-			StreamWriter output;
-
 			char returnChar = '\r';  // new line
 
 			try
 			{
-				using (output = new StreamWriter( s, false))
+				using (StreamWriter output = new StreamWriter( s, false))
 				{
-					string sOut="";
-					
 					// write to StreamWriter 
 
-					sOut=i1.ToString()+returnChar+"\n"+(i2+2)+returnChar+"\n";
+					string sOut=i1.ToString()+returnChar+"\n"+(i2+2)+returnChar+"\n";
 				
 					// The header is i1, then i2 plus 2, each ending in CRLF: i1=3, i2=5 writes
 					// "3\r\n7\r\n" before the sb text.
